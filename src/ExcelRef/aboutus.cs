@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace ExcelRef
+{
+    public partial class aboutus : Form
+    {
+        public aboutus()
+        {
+            InitializeComponent();
+        }
+    }
+}
