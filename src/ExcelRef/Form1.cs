@@ -182,7 +182,7 @@ namespace ExcelRef
                         {
                             dr["Record_Number"] = dr["Record_Number"].ToString() + "  " + s.Replace("Record Number: ", "");
                         }
-                        if (s.StartsWith("Author"))
+                        if (s.StartsWith("Author: "))
                         {
                             dr["Author"] = dr["Author"].ToString() + "  " + s.Replace("Author: ", "");
                         }
@@ -238,6 +238,11 @@ namespace ExcelRef
                         {
                             dr["Accession_Number"] = dr["Accession_Number"].ToString() + "  " + s.Replace("Accession Number: ", "");
                         }
+                        if (s.StartsWith("Abstract: "))
+                        {
+                            ecount = 0;
+                            dr["Abstract"] = dr["Abstract"].ToString() + "  " + s.Replace("Abstract: ", "");
+                        }
                         if (s.StartsWith("Keywords"))
                         {
                             ecount = 1;
@@ -255,11 +260,6 @@ namespace ExcelRef
                             else { }
                         }
 
-                        if (s.StartsWith("Abstract: "))
-                        {
-                            ecount = 0;
-                            dr["Abstract"] = dr["Abstract"].ToString() + "  " + s.Replace("Abstract: ", "");
-                        }
                         if (s.StartsWith("Notes: "))
                         {
                             dr["Notes"] = dr["Notes"].ToString() + "  " + s.Replace("Notes: ", "");
@@ -271,6 +271,16 @@ namespace ExcelRef
                         if (s.StartsWith("Cited Reference Count: "))
                         {
                             dr["Cited_Reference_Count"] = dr["Cited_Reference_Count"].ToString() + "  " + s.Replace("Cited Reference Count: ", "");
+                        }
+                        if (s.StartsWith("URL: "))
+                        {
+                            dr["URL_T"] = dr["URL_T"].ToString() + "  " + s.Replace("URL: ", "");
+                            ccount = 0;
+                        }
+                        if (s.StartsWith("Language: "))
+                        {
+                            dr["Language_T"] = dr["Language_T"].ToString() + "  " + s.Replace("Language: ", "");
+                            ccount = 0;
                         }
                         if (s.StartsWith("Cited References: "))
                         {
@@ -291,16 +301,6 @@ namespace ExcelRef
                         if (s.StartsWith("Author Address: "))
                         {
                             dr["Author_Address"] = dr["Author_Address"].ToString() + "  " + s.Replace("Author Address: ", "");
-                        }
-                        if (s.StartsWith("URL: "))
-                        {
-                            dr["URL_T"] = dr["URL_T"].ToString() + "  " + s.Replace("URL: ", "");
-                            ccount = 0;
-                        }
-                        if (s.StartsWith("Language: "))
-                        {
-                            dr["Language_T"] = dr["Language_T"].ToString() + "  " + s.Replace("Language: ", "");
-                            ccount = 0;
                         }
                     }
                     if (s.Trim().Length == 0)
@@ -512,6 +512,7 @@ namespace ExcelRef
                         }
                         if (s.StartsWith("AF "))
                         {
+                            n = 0;
                             ecount = 1;
                             dr["AF"] = dr["AF"].ToString() + "  " + s.Replace("AF ", "");
                         }
@@ -581,10 +582,6 @@ namespace ExcelRef
                             else { }
                         }
 
-                        if (s.StartsWith("AB "))
-                        {
-                            dr["AB"] = dr["AB"].ToString() + "  " + s.Replace("AB ", "");
-                        }
                         if (s.StartsWith("UT "))
                         {
                             dr["UT"] = dr["UT"].ToString() + "  " + s.Replace("UT ", "");
@@ -622,15 +619,11 @@ namespace ExcelRef
                 }
                 if (CReferenceType.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["TY"]);
-                }
-                if (CNotes.Checked == false)
-                {
-                    dt.Columns.Remove(dt.Columns["N1"]);
+                    dt.Columns.Remove(dt.Columns["PT"]);
                 }
                 if (CJournal.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["JO"]);
+                    dt.Columns.Remove(dt.Columns["SO"]);
                 }
                 if (CVolume.Checked == false)
                 {
@@ -638,15 +631,11 @@ namespace ExcelRef
                 }
                 if (CAuthor.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["A1"]);
+                    dt.Columns.Remove(dt.Columns["AU"]);
                 }
                 if (CIssue.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["IS"]);
-                }
-                if (CAuthorAddress.Checked == false)
-                {
-                    dt.Columns.Remove(dt.Columns["AD"]);
+                    dt.Columns.Remove(dt.Columns["Issue"]);
                 }
                 if (CYear.Checked == false)
                 {
@@ -654,20 +643,20 @@ namespace ExcelRef
                 }
                 if (CPage.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["SP"]);
+                    dt.Columns.Remove(dt.Columns["BP"]);
                     dt.Columns.Remove(dt.Columns["EP"]);
                 }
                 if (CAbstract.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["N2"]);
+                    dt.Columns.Remove(dt.Columns["AB"]);
                 }
                 if (CKeywords.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["KW"]);
+                    dt.Columns.Remove(dt.Columns["DE"]);
                 }
                 if (CDOI.Checked == false)
                 {
-                    dt.Columns.Remove(dt.Columns["L2"]);
+                    dt.Columns.Remove(dt.Columns["DI"]);
                 }
                 dataGridView1.DataSource = dt;
 

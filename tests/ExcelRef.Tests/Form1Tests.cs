@@ -30,6 +30,17 @@ namespace ExcelRef.Tests
                 Assert.Equal("  Graphene oxide membranes for ion sieving", dt.Rows[0]["TI"]);
                 Assert.Equal("  CARBON", dt.Rows[1]["SO"]);
                 Assert.Equal("  2021", dt.Rows[1]["PY"]);
+                // AF ends the AU run; the first line of an abstract stands once
+                Assert.Equal("  Zhang, W   Li, M", dt.Rows[0]["AU"]);
+                Assert.Equal("  Porous carbon was made from wood.", dt.Rows[1]["AB"]);
+
+                foreach (string box in new[] { "CReferenceType", "CNotes", "CJournal", "CAuthor", "CIssue", "CAuthorAddress", "CPage", "CAbstract", "CKeywords", "CDOI" })
+                {
+                    Find<CheckBox>(form, box).Checked = false;
+                }
+                dt = Convert(form, "sci.txt", "sci");
+                Assert.Equal(2, dt.Rows.Count);
+                Assert.Equal(new[] { "TI", "AF", "VL", "PY", "TC", "UT", "SN" }, dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
             }
         }
 
@@ -69,6 +80,9 @@ namespace ExcelRef.Tests
                 Assert.Equal("  Graphene oxide membranes for ion sieving", dt.Rows[0]["Title"]);
                 Assert.Equal("  Journal of Membrane Science", dt.Rows[0]["Journal"]);
                 Assert.Equal("  2021", dt.Rows[1]["Publish_Year"]);
+                Assert.Equal("  Zhang, W.  Li, M.", dt.Rows[0]["Author"]);
+                Assert.Equal("  graphene oxide|membrane", dt.Rows[0]["Keywords"]);
+                Assert.Equal("  Geim, A. K., 2007, NAT MATER, V6, P183|Novoselov, K. S., 2004, SCIENCE, V306, P666", dt.Rows[0]["Cited_References"]);
             }
         }
 
