@@ -44,52 +44,58 @@ namespace ExcelRef
             OleDbCommand cm = new OleDbCommand();
             cm.Connection = cn;
             cn.Open();
-            string createtableSQLTemplate = "Create Table [{0}] ({1})";
-            string inserttableSQLTemplate = "Insert Into [{0}] ({1}) values({2})";
-            foreach (DataTable dt in dsSource.Tables)
+            try
             {
-                string columns = "";
-                string columnsinsert = "";
-                string columnsinsertp = "";
-                foreach (DataColumn dc in dt.Columns)
+                string createtableSQLTemplate = "Create Table [{0}] ({1})";
+                string inserttableSQLTemplate = "Insert Into [{0}] ({1}) values({2})";
+                foreach (DataTable dt in dsSource.Tables)
                 {
-                    columns += "[" + dc.ColumnName + "] ntext,";
-                    columnsinsert += "[" + dc.ColumnName + "],";
-                    columnsinsertp += "@" + dc.ColumnName + ",";
-                }
-                if (columns.EndsWith(","))
-                {
-                    columns = columns.TrimEnd(',');
-                    columnsinsert = columnsinsert.Trim(',');
-                    columnsinsertp = columnsinsertp.TrimEnd(',');
-
-                }
-                cm.CommandText = string.Format(createtableSQLTemplate, dt.TableName, columns);
-                cm.ExecuteNonQuery();
-                cm.CommandText = string.Format(inserttableSQLTemplate, dt.TableName, columnsinsert, columnsinsertp);
-                for (int i = 0; i < dt.Rows.Count; i++)
-                {
-                    cm.Parameters.Clear();
-                    if (i == 0)
+                    string columns = "";
+                    string columnsinsert = "";
+                    string columnsinsertp = "";
+                    foreach (DataColumn dc in dt.Columns)
                     {
-                        foreach (DataColumn dc in dt.Columns)
-                        {
-                            cm.Parameters.Add("@" + dc.ColumnName, dt.Rows[i][dc].ToString());
-                        }
+                        columns += "[" + dc.ColumnName + "] ntext,";
+                        columnsinsert += "[" + dc.ColumnName + "],";
+                        columnsinsertp += "@" + dc.ColumnName + ",";
                     }
-                    else
+                    if (columns.EndsWith(","))
                     {
-                        foreach (DataColumn dc in dt.Columns)
-                        {
-                            cm.Parameters.Add("@" + dc.ColumnName, dt.Rows[i][dc].ToString());
-                        }
+                        columns = columns.TrimEnd(',');
+                        columnsinsert = columnsinsert.Trim(',');
+                        columnsinsertp = columnsinsertp.TrimEnd(',');
 
                     }
+                    cm.CommandText = string.Format(createtableSQLTemplate, dt.TableName, columns);
                     cm.ExecuteNonQuery();
+                    cm.CommandText = string.Format(inserttableSQLTemplate, dt.TableName, columnsinsert, columnsinsertp);
+                    for (int i = 0; i < dt.Rows.Count; i++)
+                    {
+                        cm.Parameters.Clear();
+                        if (i == 0)
+                        {
+                            foreach (DataColumn dc in dt.Columns)
+                            {
+                                cm.Parameters.Add("@" + dc.ColumnName, dt.Rows[i][dc].ToString());
+                            }
+                        }
+                        else
+                        {
+                            foreach (DataColumn dc in dt.Columns)
+                            {
+                                cm.Parameters.Add("@" + dc.ColumnName, dt.Rows[i][dc].ToString());
+                            }
 
+                        }
+                        cm.ExecuteNonQuery();
+
+                    }
                 }
             }
-            cn.Close();
+            finally
+            {
+                cn.Close();
+            }
             MessageBox.Show("导出数据成功！");
             return true;
         }
