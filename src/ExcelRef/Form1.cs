@@ -507,6 +507,10 @@ namespace ExcelRef
                                 {
                                     dr["AU"] = dr["AU"].ToString() + s.ToString();
                                 }
+                                else
+                                {
+                                    n = 0;
+                                }
                             }
                             else { }
                         }
@@ -523,6 +527,10 @@ namespace ExcelRef
                                 if (s.StartsWith("   "))
                                 {
                                     dr["AF"] = dr["AF"].ToString() + s.ToString();
+                                }
+                                else
+                                {
+                                    ecount = 0;
                                 }
                             }
                             else { }
@@ -577,6 +585,10 @@ namespace ExcelRef
                                 if (s.StartsWith("   "))
                                 {
                                     dr["AB"] = dr["AB"].ToString() + s.Replace("   ", "");
+                                }
+                                else
+                                {
+                                    ccount = 0;
                                 }
                             }
                             else { }

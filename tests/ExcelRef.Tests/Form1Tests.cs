@@ -30,7 +30,7 @@ namespace ExcelRef.Tests
                 Assert.Equal("  Graphene oxide membranes for ion sieving", dt.Rows[0]["TI"]);
                 Assert.Equal("  CARBON", dt.Rows[1]["SO"]);
                 Assert.Equal("  2021", dt.Rows[1]["PY"]);
-                // AF ends the AU run; the first line of an abstract stands once
+                // the next tag (BE, AF, C1) ends an AU or AB run; the first line of an abstract stands once
                 Assert.Equal("  Zhang, W   Li, M", dt.Rows[0]["AU"]);
                 Assert.Equal("  Porous carbon was made from wood.", dt.Rows[1]["AB"]);
 
