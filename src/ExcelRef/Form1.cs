@@ -839,7 +839,7 @@ namespace ExcelRef
                         }
                         
                     }
-                    if (s == "")
+                    if (s.StartsWith("ER  -"))
                     {
                         if (m == 0)
                         {

@@ -49,6 +49,7 @@ namespace ExcelRef.Tests
         {
             using (var form = new Form1())
             {
+                // ER ends a record: extra blank lines add no row, and the last record needs no blank line after it
                 DataTable dt = Convert(form, "ei.ris", "endnote");
                 Assert.Equal(2, dt.Rows.Count);
                 Assert.Equal("  Zhang, Wei", dt.Rows[0]["A1"]);
