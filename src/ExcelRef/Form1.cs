@@ -516,7 +516,6 @@ namespace ExcelRef
                         }
                         if (s.StartsWith("AF "))
                         {
-                            n = 0;
                             ecount = 1;
                             dr["AF"] = dr["AF"].ToString() + "  " + s.Replace("AF ", "");
                         }
