@@ -37,8 +37,7 @@ namespace ExcelRef
                 tranclass = "endnote";
                 ReadFile(file,tranclass);
                 DataSet ds = new DataSet();
-                DataTable dt=new DataTable();
-                dt = (DataTable)dataGridView1.DataSource;
+                DataTable dt = (DataTable)dataGridView1.DataSource;
                 ds.Tables.Add(dt);
                 var excelEx = new ExcelExporter(ds);
                 excelEx.Export("EI检索列表.xls");
@@ -1076,8 +1075,7 @@ namespace ExcelRef
                 tranclass = "cnki";
                 ReadFile(file, tranclass);
                 DataSet ds = new DataSet();
-                DataTable dt = new DataTable();
-                dt = (DataTable)dataGridView1.DataSource;
+                DataTable dt = (DataTable)dataGridView1.DataSource;
                 ds.Tables.Add(dt);
                 var excelEx = new ExcelExporter(ds);
                 excelEx.Export("CNKI检索列表.xls");
@@ -1099,8 +1097,7 @@ namespace ExcelRef
                 tranclass = "sci";
                 ReadFile(file, tranclass);
                 DataSet ds = new DataSet();
-                DataTable dt = new DataTable();
-                dt = (DataTable)dataGridView1.DataSource;
+                DataTable dt = (DataTable)dataGridView1.DataSource;
                 ds.Tables.Add(dt);
                 var excelEx = new ExcelExporter(ds);
                 excelEx.Export("SCI检索列表.xls");
@@ -1140,8 +1137,7 @@ namespace ExcelRef
                 tranclass = "endnotex1";
                 ReadFile(file, tranclass);
                 DataSet ds = new DataSet();
-                DataTable dt = new DataTable();
-                dt = (DataTable)dataGridView1.DataSource;
+                DataTable dt = (DataTable)dataGridView1.DataSource;
                 ds.Tables.Add(dt);
                 var excelEx = new ExcelExporter(ds);
                 excelEx.Export("EndNote导出列表.xls");
