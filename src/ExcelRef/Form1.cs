@@ -253,7 +253,7 @@ namespace ExcelRef
                             {
                                 if (s != "")
                                 {
-                                    dr["Keywords"] = dr["Keywords"].ToString() + "|" + s.ToString();
+                                    dr["Keywords"] = dr["Keywords"].ToString() + "|" + s;
                                 }
                             }
                             else { }
@@ -292,7 +292,7 @@ namespace ExcelRef
                             {
                                 if (s != "")
                                 {
-                                    dr["Cited_References"] = dr["Cited_References"].ToString() + "|" + s.ToString();
+                                    dr["Cited_References"] = dr["Cited_References"].ToString() + "|" + s;
                                 }
                             }
                             else { }
@@ -504,7 +504,7 @@ namespace ExcelRef
                             {
                                 if (s.StartsWith("   "))
                                 {
-                                    dr["AU"] = dr["AU"].ToString() + s.ToString();
+                                    dr["AU"] = dr["AU"].ToString() + s;
                                 }
                                 else
                                 {
@@ -524,7 +524,7 @@ namespace ExcelRef
                             {
                                 if (s.StartsWith("   "))
                                 {
-                                    dr["AF"] = dr["AF"].ToString() + s.ToString();
+                                    dr["AF"] = dr["AF"].ToString() + s;
                                 }
                                 else
                                 {
